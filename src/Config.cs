@@ -123,6 +123,12 @@ namespace LocalManga
             cfgMap[VIEW_LOCATION_Y] = "200";
             cfgMap[SHELF_LOCATION_X] = "300";
             cfgMap[SHELF_LOCATION_Y] = "200";
+            // The sizes start at the windows' minimum sizes, which Mono does not enforce on a
+            // size of 0.
+            cfgMap[SHELF_SIZE_WIDTH] = "350";
+            cfgMap[SHELF_SIZE_HEIGHT] = "375";
+            cfgMap[VIEW_SIZE_WIDTH] = "350";
+            cfgMap[VIEW_SIZE_HEIGHT] = "350";
             cfgMap[VIEW_ZOOM] = "1";
             cfgMap[VIEW_IMG_FIT] = "5";
             cfgMap[VIEW_SPLITE] = "2";

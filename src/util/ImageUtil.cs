@@ -194,6 +194,20 @@ namespace LocalManga.util {
     }
 
     /// <summary>
+    /// Orders page and folder paths as NameSort orders names without system order: the shorter
+    /// path first, equal lengths compared as text, so "p9.jpg" comes before "p10.jpg".
+    /// </summary>
+    internal class FileSort : IComparer {
+        int IComparer.Compare(Object a,Object b) {
+            String pathA = (String)a;
+            String pathB = (String)b;
+            if(pathA.Length == pathB.Length)
+                return String.Compare(pathA,pathB);
+            return ( (pathA.Length > pathB.Length) ? 1 : -1);
+        }
+    }
+
+    /// <summary>
     /// Sorts books by page count, fewest first, with ties broken by name and then by key as in
     /// NameSort.
     /// </summary>
