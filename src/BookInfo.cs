@@ -592,7 +592,7 @@ namespace LocalManga
                 psi.CreateNoWindow = true;
                 psi.UseShellExecute = false;
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                psi.FileName = "\"" + Application.StartupPath + "/AppData/rt.com\"";
+                psi.FileName = Application.StartupPath + "/AppData/rt.com";
                 Process process = null;
 
                 // With no password set, a fixed value is passed so the -p switch always carries an
@@ -640,7 +640,7 @@ namespace LocalManga
             psi.CreateNoWindow = true;
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             psi.UseShellExecute = false;
-            psi.FileName = "\"" + Application.StartupPath + "/AppData/rt.com\"";
+            psi.FileName = Application.StartupPath + "/AppData/rt.com";
 
             string password0 = "123";
             if (this.password != null && this.password.Trim().Length > 0)
@@ -703,7 +703,7 @@ namespace LocalManga
                 psi.CreateNoWindow = true;
                 psi.UseShellExecute = false;
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                psi.FileName = "\"" + Application.StartupPath + "/AppData/zt.com\"";
+                psi.FileName = Application.StartupPath + "/AppData/zt.com";
 
                 string password0 = this.password;
                 if (password0 == null || password0.Trim().Length == 0)
@@ -744,7 +744,7 @@ namespace LocalManga
             psi.CreateNoWindow = true;
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             psi.UseShellExecute = false;
-            psi.FileName = "\"" + Application.StartupPath + "/AppData/zt.com\"";
+            psi.FileName = Application.StartupPath + "/AppData/zt.com";
 
             string password0 = "123";
             if (this.password != null && this.password.Trim().Length > 0)

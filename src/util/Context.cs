@@ -11,7 +11,7 @@ namespace LocalManga.util
     /// </summary>
     class Context
     {
-        public static string tempDir = Path.GetTempPath() + "\\LocalManga\\";
+        public static string tempDir = Path.Combine(Path.GetTempPath(), "LocalManga") + Path.DirectorySeparatorChar;
 
         private static Dictionary<string, string> cfgMap = new Dictionary<string, string>();
 

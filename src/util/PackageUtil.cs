@@ -174,7 +174,7 @@ namespace LocalManga.util
             info.WindowStyle = ProcessWindowStyle.Hidden;
             // RAR archives are handled by running the bundled rt.com with redirected output and
             // errors, without a window.
-            info.FileName = "\"" + Application.StartupPath + "/AppData/rt.com\"";
+            info.FileName = Application.StartupPath + "/AppData/rt.com";
 
             Process p = null;
             StreamReader output;
@@ -268,6 +268,7 @@ namespace LocalManga.util
                 info.Arguments = "e -p" + quoteArg(Record.currentPwd) + " -y \"" + Record.currentView + "\" " + quoteArg(images[0]) + " \"" + Context.tempDir + "\"";
 
                 p = Process.Start(info);
+                p.WaitForExit();
                 p.Close();
             }
 
@@ -287,7 +288,7 @@ namespace LocalManga.util
             info.WindowStyle = ProcessWindowStyle.Hidden;
             // 7z, iso and tar archives go through the bundled zt.com; here the wrong-password
             // message is read from standard output.
-            info.FileName = "\"" + Application.StartupPath + "/AppData/zt.com\"";
+            info.FileName = Application.StartupPath + "/AppData/zt.com";
 
             Process p;
             StreamReader output;
@@ -369,6 +370,7 @@ namespace LocalManga.util
                 }
                 info.Arguments = "e -y -p" + quoteArg(Record.currentPwd) + " -o\"" + Context.tempDir + "\" \"" + Record.currentView + "\" " + quoteArg(images[0]);
                 p = Process.Start(info);
+                p.WaitForExit();
                 p.Close();
             }
 
@@ -458,7 +460,7 @@ namespace LocalManga.util
             info.CreateNoWindow = true;
             info.WindowStyle = ProcessWindowStyle.Hidden;
             info.UseShellExecute = false;
-            info.FileName = "\"" + Application.StartupPath + "/AppData/rt.com\"";
+            info.FileName = Application.StartupPath + "/AppData/rt.com";
             // "lb" lists bare names one per line, so each output line can be checked as a path.
             info.Arguments = "lb -p123 \"" + Record.currentView + "\"";
 
@@ -524,7 +526,7 @@ namespace LocalManga.util
             info.CreateNoWindow = true;
             info.WindowStyle = ProcessWindowStyle.Hidden;
             info.UseShellExecute = false;
-            info.FileName = "\"" + Application.StartupPath + "/AppData/zt.com\"";
+            info.FileName = Application.StartupPath + "/AppData/zt.com";
             // -slt prints one "Key = value" line per property; only "Path =" lines hold entry
             // names.
             info.Arguments = "l -slt -p444 \"" + Record.currentView + "\"";
