@@ -1,0 +1,137 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Record = LocalManga.util.Record;
+
+namespace LocalManga.Tests
+{
+    public class ShelfTests
+    {
+        public ShelfTests()
+        {
+            TestApp.Start();
+        }
+
+        private static string Progress(BookInfo book)
+        {
+            return TestApp.Find<Label>(book, "label_progress").Text;
+        }
+
+        [Fact]
+        public void DroppedFoldersPagesAndArchivesBecomeTiles()
+        {
+            string folder = TestApp.Folder("dropA", 4);
+            string other = TestApp.Folder("dropB", 2);
+            string zip = TestApp.Pack(TestApp.Folder("dropzip", 3), "dropzip.zip", "-tzip");
+            string seven = TestApp.Pack(TestApp.Folder("drop7", 5), "drop7.7z");
+            string rar = Path.Combine(Application.StartupPath, "data", "book.rar");
+            ShelfForm shelf = TestApp.Shelf();
+
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder, Path.Combine(other, "p2.png"), zip, seven, rar });
+            shelf.ShelfForm_DragDrop(shelf, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            TestApp.Pump(() => shelf.bookList.All(b => b.isCalDone));
+
+            Assert.Equal(new[] { folder, other, zip, seven, rar }, shelf.bookList.Select(b => b.key));
+            Assert.Equal(new[] { "1/4", "1/2", "1/3", "1/5", "1/2" }, shelf.bookList.Select(Progress));
+            Assert.Equal(new[] { "dropA", "dropB", "dropzip", "drop7", "book" }, shelf.bookList.Select(b => b.label_name.Text));
+            Assert.All(shelf.bookList, b => Assert.True(File.Exists(BookInfo.getCoverPath(b.key)), b.key));
+            Assert.EndsWith(" [5]", shelf.Text);
+            shelf.Dispose();
+        }
+
+        [Fact]
+        public void RecordedPasswordOpensAnEncryptedTile()
+        {
+            string archive = TestApp.Pack(TestApp.Folder("lockedtile", 3), "lockedtile.7z", "-psecret");
+            Record.recordMap.Clear();
+            Record.recordMap[archive] = new LocalManga.util.RecordEntry("p2.png", "secret");
+            ShelfForm shelf = new ShelfForm();
+            shelf.Show();
+            TestApp.Pump(() => shelf.bookList.Count == 1 && shelf.bookList[0].isCalDone);
+
+            Assert.Equal("2/3", Progress(shelf.bookList[0]));
+            Assert.Equal(1, new Bitmap(BookInfo.getCoverPath(archive)).GetPixel(40, 50).R);
+            shelf.Dispose();
+        }
+
+        [Fact]
+        public void SortOrdersTilesByNameTotalAndProgress()
+        {
+            string big = TestApp.Folder("sort10", 3);
+            string small = TestApp.Folder("sort9", 5);
+            ShelfForm shelf = TestApp.Shelf(big, small);
+            shelf.bookList.First(b => b.key == big).setProgress(2);
+            System.Func<string[]> order = () => shelf.bookList.OrderBy(b => b.Top).ThenBy(b => b.Left).Select(b => b.label_name.Text).ToArray();
+
+            Config.setValue(Config.SHELF_ORDER, 1);
+            shelf.orderBook();
+            Assert.Equal(new[] { "sort9", "sort10" }, order());
+            Config.setValue(Config.SHELF_ORDER, 2);
+            shelf.orderBook();
+            Assert.Equal(new[] { "sort10", "sort9" }, order());
+            Config.setValue(Config.SHELF_ORDER, 3);
+            shelf.orderBook();
+            Assert.Equal(new[] { "sort10", "sort9" }, order());
+            Config.setValue(Config.SHELF_ORDER, 0);
+            shelf.orderBook();
+            Assert.Equal(new[] { "sort10", "sort9" }, order());
+            shelf.Dispose();
+        }
+
+        [Fact]
+        public void TileMenuMovesABookAndDeletesARecord()
+        {
+            string target = Path.Combine(TestApp.Books, "shelved");
+            Directory.CreateDirectory(target);
+            Config.setValue(Config.BOOKINFO_DELTO_DIRS, "*" + target + "*/missing");
+            string moved = TestApp.Folder("tomove", 2);
+            string kept = TestApp.Folder("tokeep", 2);
+            ShelfForm shelf = TestApp.Shelf(moved, kept);
+            BookInfo movedTile = shelf.bookList[0];
+            BookInfo keptTile = shelf.bookList[1];
+
+            MoveFolderToolStripMenuItem[] items = TestApp.Field<ToolStripMenuItem>(movedTile, "ToolStripMenuItem_delete").DropDownItems.OfType<MoveFolderToolStripMenuItem>().ToArray();
+            Assert.Equal(target, Assert.Single(items).path);
+            items[0].PerformClick();
+            TestApp.Pump(() => !Directory.Exists(moved));
+            TestApp.Field<ToolStripMenuItem>(keptTile, "ToolStripMenuItem_delrecord").PerformClick();
+
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(target, "tomove")).Length);
+            Assert.True(Directory.Exists(kept));
+            Assert.Empty(shelf.bookList);
+            Assert.Empty(Record.recordMap);
+            Config.setValue(Config.BOOKINFO_DELTO_DIRS, "");
+            shelf.Dispose();
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndRefreshTheMoveMenus()
+        {
+            string target = TestApp.Folder("settingtarget", 0);
+            ShelfForm shelf = TestApp.Shelf(TestApp.Folder("settingbook", 1));
+            SettingForm.showInstance();
+            SettingForm form = Application.OpenForms.OfType<SettingForm>().Single();
+            TestApp.Find<CheckBox>(form, "checkBox_autoNext").Checked = true;
+            TestApp.Find<ComboBox>(form, "comboBox_direction").SelectedIndex = 1;
+            TestApp.Find<NumericUpDown>(form, "numericUpDown_zoom").Value = 2.5m;
+            TestApp.Find<TextBox>(form, "textBox_deltoDirs").Lines = new[] { target };
+            form.AcceptButton.PerformClick();
+
+            string saved = File.ReadAllText(Application.StartupPath + "/AppData/setting.cfg");
+            Assert.Contains("VIEW_AUTO_NEXT=True\n", saved);
+            Assert.Contains("VIEW_DIRECTION=1\n", saved);
+            Assert.Contains("VIEW_ZOOM=2.5\n", saved);
+            Assert.Contains("VIEW_KEYMOVE_STEP=100\n", saved);
+            Assert.Contains("BOOKINFO_DELTO_DIRS=" + target + "\n", saved);
+            ToolStripMenuItem menu = TestApp.Field<ToolStripMenuItem>(shelf.bookList[0], "ToolStripMenuItem_delete");
+            Assert.Equal(target, menu.DropDownItems.OfType<MoveFolderToolStripMenuItem>().Single().path);
+            Config.setValue(Config.VIEW_AUTO_NEXT, false);
+            Config.setValue(Config.VIEW_DIRECTION, 0);
+            Config.setValue(Config.VIEW_ZOOM, 1);
+            Config.setValue(Config.BOOKINFO_DELTO_DIRS, "");
+            shelf.Dispose();
+        }
+    }
+}
