@@ -887,7 +887,7 @@ namespace LocalManga
 			}
 			// The image list loads only once the form is shown. Until then imgList is null, and
 			// nextPage and lastPage do nothing.
-			imgList = ImageUtil.getImageList(initPath, loadDir);
+			imgList = ImageUtil.getImageList(Record.currentView, loadDir);
 			if (imgList == null)
 			{
 				Text = "[0/0] " + Path.GetFileName(Record.currentView);

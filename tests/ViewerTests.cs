@@ -52,6 +52,21 @@ namespace LocalManga.Tests
         }
 
         [Fact]
+        public void ABookReopenedAtASubfolderPageKeepsAllItsPages()
+        {
+            string book = TestApp.Folder("chapters", 2);
+            TestApp.Folder("chapters/ch2", 2);
+            Config.setValue(Config.VIEW_WITHOUT_SUBFOLDER, false);
+            ShelfForm shelf = TestApp.Shelf(book);
+            Record.recordMap[book].record = book + "/ch2/p1.png";
+
+            ViewForm view = Open(book, "[3/4] chapters");
+            view.Close();
+            Config.setValue(Config.VIEW_WITHOUT_SUBFOLDER, true);
+            shelf.Dispose();
+        }
+
+        [Fact]
         public void LandscapePagesSplitIntoHalvesInReadingOrder()
         {
             string book = TestApp.Folder("spread", 2);
