@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ namespace LocalManga
         {
             InitializeComponent();
 
-            foreach (Control c in groupBox_view.Controls.Cast<Control>().Concat(groupBox_other.Controls.Cast<Control>()))
+            foreach (Control c in settingControls())
             {
                 string key = c.Tag as string;
                 if (c is Label)
@@ -54,6 +55,14 @@ namespace LocalManga
         }
 
         /// <summary>
+        /// The boxes and labels of both groups, whose Tags name the settings.
+        /// </summary>
+        private IEnumerable<Control> settingControls()
+        {
+            return groupBox_view.Controls.Cast<Control>().Concat(groupBox_other.Controls.Cast<Control>());
+        }
+
+        /// <summary>
         /// Keeps a single settings window; an open one is brought to the front.
         /// </summary>
         public static void showInstance()
@@ -77,7 +86,7 @@ namespace LocalManga
 
         private void button_ok_Click(object sender, EventArgs e)
         {
-            foreach (Control c in groupBox_view.Controls.Cast<Control>().Concat(groupBox_other.Controls.Cast<Control>()))
+            foreach (Control c in settingControls())
             {
                 string key = c.Tag as string;
                 if (c is CheckBox)
