@@ -47,6 +47,9 @@ namespace LocalManga
 
 		private int partRead = -1;
 
+		// Set when another book takes this viewer's place, so that closing it does not end the program.
+		private bool replaced;
+
 		private void loadImage(string path)
 		{
 			// The previous background is disposed before the new one is assigned. The initial
@@ -315,6 +318,7 @@ namespace LocalManga
 					}
 					// The form is closed and disposed before the next volume opens in a new
 					// ViewForm.
+					replaced = true;
 					Close();
 					Dispose();
 					new ViewForm(array[num]).Show();
@@ -346,6 +350,7 @@ namespace LocalManga
 				{
 					return;
 				}
+				replaced = true;
 				Close();
 				Dispose();
 				new ViewForm(files[num2]).Show();
@@ -427,6 +432,7 @@ namespace LocalManga
 					{
 						return;
 					}
+					replaced = true;
 					Close();
 					Dispose();
 					new ViewForm(array[num]).Show();
@@ -461,6 +467,7 @@ namespace LocalManga
 				{
 					return;
 				}
+				replaced = true;
 				Close();
 				Dispose();
 				new ViewForm(files[num2]).Show();
@@ -790,6 +797,7 @@ namespace LocalManga
 		{
 			if (instance != null)
 			{
+				instance.replaced = true;
 				instance.Close();
 				instance.Dispose();
 				instance = null;
@@ -1073,7 +1081,7 @@ namespace LocalManga
 		private void ViewForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Location and progress are saved before the shelf check. Without a shelf the program
-			// exits, and the config and record saves below are skipped.
+			// exits, unless another book replaces this viewer, and the saves below are skipped.
 			Config.setValue("VIEW_LOCATION_X", base.Location.X);
 			Config.setValue("VIEW_LOCATION_Y", base.Location.Y);
 			BookInfo bookInfo = findBookInfo();
@@ -1087,7 +1095,10 @@ namespace LocalManga
 			}
 			if (ShelfForm.instance == null)
 			{
-				Program.Exit();
+				if (!replaced)
+				{
+					Program.Exit();
+				}
 				return;
 			}
 			Record.currentView = null;

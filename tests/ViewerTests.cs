@@ -114,5 +114,25 @@ namespace LocalManga.Tests
             Config.setValue(Config.VIEW_TURNPAGE_EFFECT, 0);
             shelf.Dispose();
         }
+
+        [Fact]
+        public void WithoutAShelfTheNextVolumeTakesTheViewersPlace()
+        {
+            string first = TestApp.Folder("series/vol1", 1);
+            TestApp.Folder("series/vol2", 2);
+            ShelfForm shelf = TestApp.Shelf();
+            ShelfForm.instance = null;
+            Config.setValue(Config.VIEW_AUTO_NEXT, true);
+            ViewForm view = Open(first, "[1/1] vol1");
+
+            TestApp.Press(view, Keys.Next);
+            TestApp.Pump(() => ViewForm.instance.Text == "[1/2] vol2");
+
+            Assert.True(view.IsDisposed);
+            ShelfForm.instance = shelf;
+            ViewForm.instance.Close();
+            Config.setValue(Config.VIEW_AUTO_NEXT, false);
+            shelf.Dispose();
+        }
     }
 }
