@@ -6,13 +6,14 @@ namespace LocalManga
 {
     /// <summary>
     /// Asks for an archive's password. OK puts the typed text into Record.currentPwd; cancel
-    /// leaves it as it was.
+    /// leaves an empty password, an answer all the same, so the dialog is not asked again.
     /// </summary>
     public partial class PasswordForm : Form
     {
         public PasswordForm()
         {
             InitializeComponent();
+            Record.currentPwd = "";
 
             Context.setLanguage(this, "PASSWORD_TITLE");
             Context.setLanguage(label1, "PASSWORD_LABEL");

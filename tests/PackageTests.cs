@@ -106,5 +106,32 @@ namespace LocalManga.Tests
             Assert.Equal(1, asked[0]);
             Assert.Equal("secret", Record.currentPwd);
         }
+
+        [Fact]
+        public void ACancelledPasswordIsAskedOnceWhilePagesAreRead()
+        {
+            string zip = TestApp.Pack(TestApp.Folder("cancelzip", 3), "cancelzip.zip", "-tzip -psecret -mem=ZipCrypto");
+            Open(zip, "");
+            Record.recordMap.Clear();
+            int[] asked = { 0 };
+            using (TestApp.Answer<PasswordForm>(f => f.CancelButton.PerformClick(), asked))
+            {
+                Assert.Equal(3, PackageUtil.getImageList().Count);
+                Assert.ThrowsAny<System.Exception>(() => PackageUtil.getImage("p2.png"));
+                Assert.ThrowsAny<System.Exception>(() => PackageUtil.getImage("p3.png"));
+            }
+            Assert.Equal(1, asked[0]);
+        }
+
+        [Fact]
+        public void EntriesWithDataDescriptorsOpenWithTheRecordedPassword()
+        {
+            string dir = TestApp.Folder("infozip", 3);
+            string zip = Path.Combine(TestApp.Books, "infozip.zip");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("zip", "-q -P secret \"" + zip + "\" p1.png p2.png p3.png") { WorkingDirectory = dir, UseShellExecute = false }).WaitForExit();
+            Open(zip, "secret");
+
+            Assert.Equal(3, PackageUtil.getImage("p3.png").GetPixel(0, 0).R);
+        }
     }
 }

@@ -131,18 +131,19 @@ namespace LocalManga.Tests
         }
 
         /// <summary>
-        /// Answers each dialog of type T that opens, and counts the answers.
+        /// Answers each modal dialog of type T that opens, after wait ms, and counts the answers;
+        /// OK unless the answer closed it.
         /// </summary>
-        public static System.Windows.Forms.Timer Answer<T>(Action<T> answer, int[] count) where T : Form
+        public static System.Windows.Forms.Timer Answer<T>(Action<T> answer, int[] count, int wait = 100) where T : Form
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = wait };
             timer.Tick += delegate
             {
-                foreach (T dialog in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToList())
+                foreach (T dialog in Application.OpenForms.OfType<T>().Where(f => f.Visible && f.Modal).ToList())
                 {
                     count[0]++;
                     answer(dialog);
-                    dialog.AcceptButton.PerformClick();
+                    if (dialog.DialogResult == DialogResult.None) dialog.AcceptButton.PerformClick();
                 }
             };
             timer.Start();

@@ -68,7 +68,8 @@ namespace LocalManga.util
             // 读取真实图片
             while (imgPath != null && imgPath.Trim().Length > 0 && (entry = zin.GetNextEntry()) != null)
             {
-                if (entry.Name.Equals(imgPath))
+                // Every encrypted entry gets the password, since skipping one may read it.
+                if (entry.IsCrypted || entry.Name.Equals(imgPath))
                 {
                     // The password comes first from Record.currentPwd, then Record.getPassword,
                     // and only then the dialog; inputedPwd makes the dialog appear at most once
@@ -90,6 +91,7 @@ namespace LocalManga.util
                         }
                         zin.Password = Record.currentPwd;
                     }
+                    if (!entry.Name.Equals(imgPath)) continue;
 
                     // The image is written to a random file name in the temp folder, so repeated
                     // extractions never overwrite each other.
@@ -120,6 +122,7 @@ namespace LocalManga.util
 
             while ((entry = zin.GetNextEntry()) != null)
             {
+                if (entry.IsCrypted) zin.Password = Record.currentPwd;
                 if (!ImageUtil.isImageFile(entry.Name)) continue;
 
                 if (entry.Name.Equals(images[0]))
