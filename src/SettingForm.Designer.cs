@@ -561,6 +561,7 @@ namespace LocalManga
             this.button_cancel.TabIndex = 36;
             this.button_cancel.Text = "取消";
             this.button_cancel.UseVisualStyleBackColor = true;
+            this.button_cancel.Click += new System.EventHandler(this.button_cancel_Click);
             // 
             // SettingForm
             // 

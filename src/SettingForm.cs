@@ -117,5 +117,10 @@ namespace LocalManga
             }
             Close();
         }
+
+        private void button_cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -667,7 +667,7 @@ namespace LocalManga
             {
                 //不处理
             }
-            pictureBox4.BackgroundImage = img;
+            pictureBox4.BackgroundImage = img; panel1.BackgroundImage = img;
         }
 
         private void ToolStripMenuItem_info_Click(object sender, EventArgs e)

@@ -133,5 +133,47 @@ namespace LocalManga.Tests
             Config.setValue(Config.BOOKINFO_DELTO_DIRS, "");
             shelf.Dispose();
         }
+
+        [Fact]
+        public void CancelClosesTheSettingsWithoutSaving()
+        {
+            string cfg = Application.StartupPath + "/AppData/setting.cfg";
+            Config.saveCfg();
+            string saved = File.ReadAllText(cfg);
+            SettingForm.showInstance();
+            SettingForm form = Application.OpenForms.OfType<SettingForm>().Single();
+            CheckBox autoNext = TestApp.Find<CheckBox>(form, "checkBox_autoNext");
+            autoNext.Checked = !autoNext.Checked;
+            form.CancelButton.PerformClick();
+
+            Assert.True(form.IsDisposed);
+            Assert.Equal(saved, File.ReadAllText(cfg));
+            SettingForm.showInstance();
+            form = Application.OpenForms.OfType<SettingForm>().Single();
+            Assert.Equal(Config.getBool(Config.VIEW_AUTO_NEXT), TestApp.Find<CheckBox>(form, "checkBox_autoNext").Checked);
+            form.Close();
+        }
+
+        [Fact]
+        public void ANewBackgroundReplacesTheOneLoadedAtStart()
+        {
+            string bk = Application.StartupPath + "/AppData/bk.jpg";
+            string picked = Path.Combine(TestApp.Folder("background", 0), "new.png");
+            TestApp.Page(bk, 10, 10, Color.Red);
+            TestApp.Page(picked, 30, 20, Color.Blue);
+            ShelfForm shelf = TestApp.Shelf();
+            int[] asked = { 0 };
+            // Mono's file dialog is answered in its file name box once it has drawn its thumbnails;
+            // closed sooner, it hangs.
+            using (TestApp.Answer<Form>(f => f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = picked, asked, 1500))
+            {
+                TestApp.Field<ToolStripMenuItem>(shelf, "ToolStripMenuItem_changeBkPic").PerformClick();
+            }
+
+            Assert.Equal(new Size(30, 20), TestApp.Find<PictureBox>(shelf, "pictureBox4").BackgroundImage.Size);
+            Assert.Equal(new Size(30, 20), TestApp.Find<Panel>(shelf, "panel1").BackgroundImage.Size);
+            shelf.Dispose();
+            File.Delete(bk);
+        }
     }
 }
