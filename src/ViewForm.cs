@@ -47,7 +47,8 @@ namespace LocalManga
 
 		private int partRead = -1;
 
-		// Set when another book takes this viewer's place, so that closing it does not end the program.
+		// Set by showInstance when another book takes this viewer's place, so that closing it does
+		// not end the program.
 		private bool replaced;
 
 		private void loadImage(string path)
@@ -318,10 +319,7 @@ namespace LocalManga
 					}
 					// The form is closed and disposed before the next volume opens in a new
 					// ViewForm.
-					replaced = true;
-					Close();
-					Dispose();
-					new ViewForm(array[num]).Show();
+					showInstance(array[num]);
 					return;
 				}
 				string directoryName = Path.GetDirectoryName(Path.GetFullPath(Record.currentView));
@@ -350,10 +348,7 @@ namespace LocalManga
 				{
 					return;
 				}
-				replaced = true;
-				Close();
-				Dispose();
-				new ViewForm(files[num2]).Show();
+				showInstance(files[num2]);
 				return;
 			}
 			// Effect 0 animates and lets the timer tick change the index. Effect 1 changes the
@@ -432,10 +427,7 @@ namespace LocalManga
 					{
 						return;
 					}
-					replaced = true;
-					Close();
-					Dispose();
-					new ViewForm(array[num]).Show();
+					showInstance(array[num]);
 					return;
 				}
 				string directoryName = Path.GetDirectoryName(Path.GetFullPath(Record.currentView));
@@ -467,10 +459,7 @@ namespace LocalManga
 				{
 					return;
 				}
-				replaced = true;
-				Close();
-				Dispose();
-				new ViewForm(files[num2]).Show();
+				showInstance(files[num2]);
 				return;
 			}
 			switch (Config.getInt("VIEW_TURNPAGE_EFFECT"))
