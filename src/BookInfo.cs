@@ -190,6 +190,11 @@ namespace LocalManga
                     fname = fname.Substring(0, fname.Length - 1);
                 }
                 fname = toFolder + "/" + fname.Substring(fname.LastIndexOf("\\") + 1);
+                // A book already in the target folder stays where it is.
+                if (Path.GetFullPath(fname).TrimEnd('/', '\\').Equals(Path.GetFullPath(key).TrimEnd('/', '\\'), StringComparison.OrdinalIgnoreCase))
+                {
+                    return;
+                }
                 // An existing folder of the same name in the target is deleted outright before
                 // copying, so the moved book replaces it.
                 if (Directory.Exists(fname))
@@ -215,6 +220,10 @@ namespace LocalManga
                     return;
                 }
                 string fname = toFolder + "/" + Path.GetFileName(key);
+                if (Path.GetFullPath(fname).Equals(Path.GetFullPath(key), StringComparison.OrdinalIgnoreCase))
+                {
+                    return;
+                }
                 if (File.Exists(fname))
                 {
                     // Same as folders: a file of the same name in the target is replaced.

@@ -88,17 +88,24 @@ namespace LocalManga.Tests
             Config.setValue(Config.BOOKINFO_DELTO_DIRS, "*" + target + "*/missing");
             string moved = TestApp.Folder("tomove", 2);
             string kept = TestApp.Folder("tokeep", 2);
-            ShelfForm shelf = TestApp.Shelf(moved, kept);
-            BookInfo movedTile = shelf.bookList[0];
-            BookInfo keptTile = shelf.bookList[1];
+            string resident = TestApp.Folder("shelved/resident", 2);
+            string residentZip = TestApp.Pack(TestApp.Folder("residentzip", 1), "shelved/resident.zip", "-tzip");
+            ShelfForm shelf = TestApp.Shelf(resident, residentZip, moved, kept);
+            BookInfo keptTile = shelf.bookList[3];
 
-            MoveFolderToolStripMenuItem[] items = TestApp.Field<ToolStripMenuItem>(movedTile, "ToolStripMenuItem_delete").DropDownItems.OfType<MoveFolderToolStripMenuItem>().ToArray();
-            Assert.Equal(target, Assert.Single(items).path);
-            items[0].PerformClick();
+            // The books already in the target are moved first, so their moves end before the last.
+            foreach (BookInfo tile in shelf.bookList.Take(3).ToList())
+            {
+                MoveFolderToolStripMenuItem[] items = TestApp.Field<ToolStripMenuItem>(tile, "ToolStripMenuItem_delete").DropDownItems.OfType<MoveFolderToolStripMenuItem>().ToArray();
+                Assert.Equal(target, Assert.Single(items).path);
+                items[0].PerformClick();
+            }
             TestApp.Pump(() => !Directory.Exists(moved));
             TestApp.Field<ToolStripMenuItem>(keptTile, "ToolStripMenuItem_delrecord").PerformClick();
 
             Assert.Equal(2, Directory.GetFiles(Path.Combine(target, "tomove")).Length);
+            Assert.Equal(2, Directory.GetFiles(resident).Length);
+            Assert.True(File.Exists(residentZip));
             Assert.True(Directory.Exists(kept));
             Assert.Empty(shelf.bookList);
             Assert.Empty(Record.recordMap);
