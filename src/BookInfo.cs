@@ -41,7 +41,8 @@ namespace LocalManga
                 idxImgPath = getCoverPath(key);
             }
             // Scanning runs on a separate thread so slow disks or archive tools do not hold up
-            // building the shelf; isCalDone turns true only when it finishes.
+            // building the shelf; it changes the controls through onUiThread, and isCalDone turns
+            // true only when it finishes.
             new Thread(findPicAndProgress).Start();
             if (Config.getBool("SHELF_NO_BK"))
             {
@@ -245,6 +246,22 @@ namespace LocalManga
             return Application.StartupPath + "/UserData/" + key.Replace("\\", "_").Replace("/", "_").Replace(":", "_").Replace(".", "_");
         }
 
+        /// <summary>
+        /// Runs a change of the tile's controls on the shelf's thread, which owns them, and waits
+        /// for it; the shelf's window is there before the tile's.
+        /// </summary>
+        private void onUiThread(MethodInvoker change)
+        {
+            if (form.InvokeRequired)
+            {
+                form.Invoke(change);
+            }
+            else
+            {
+                change();
+            }
+        }
+
         public void findPicAndProgress()
         {
             if (key == null || key.Trim().Length == 0)
@@ -256,7 +273,7 @@ namespace LocalManga
 
             try
             {
-                this.label_path.Text = key;
+                onUiThread(() => this.label_path.Text = key);
             }
             catch
             {
@@ -266,8 +283,7 @@ namespace LocalManga
             {
                 try
                 {
-                    this.label_type.Text = "";
-                    this.label_type.Image = Resources.type_folder;
+                    onUiThread(() => { this.label_type.Text = ""; this.label_type.Image = Resources.type_folder; });
                 }
                 catch
                 {
@@ -278,8 +294,7 @@ namespace LocalManga
                 name = name.Substring(0, name.LastIndexOf('.'));
                 try
                 {
-                    this.label_type.Text = "";
-                    this.label_type.Image = Resources.type_disk;
+                    onUiThread(() => { this.label_type.Text = ""; this.label_type.Image = Resources.type_disk; });
                 }
                 catch
                 {
@@ -290,8 +305,7 @@ namespace LocalManga
                 name = name.Substring(0, name.LastIndexOf('.'));
                 try
                 {
-                    this.label_type.Text = "";
-                    this.label_type.Image = Resources.type_package;
+                    onUiThread(() => { this.label_type.Text = ""; this.label_type.Image = Resources.type_package; });
                 }
                 catch
                 {
@@ -300,7 +314,7 @@ namespace LocalManga
 
             try
             {
-                this.label_name.Text = name;
+                onUiThread(() => this.label_name.Text = name);
             }
             catch
             {
@@ -313,7 +327,7 @@ namespace LocalManga
             {
                 try
                 {
-                    this.pictureBox1.BackgroundImage = Image.FromFile(idxImgPath);
+                    onUiThread(() => this.pictureBox1.BackgroundImage = Image.FromFile(idxImgPath));
                     loadIdxImg = true;
                 }
                 catch
@@ -333,12 +347,12 @@ namespace LocalManga
                 
                 // A cover found inside the book is cloned and passed to setCover, which disposes
                 // the original and saves a resized copy to idxImgPath so later loads take the
-                // cached file.
+                // cached file; the clone is disposed after.
                 if (!loadIdxImg)
                 {
                     // If no image was found the BackgroundImage is null and Clone throws; the
                     // catch leaves the cover empty and nothing is cached.
-                    setCover((Image)this.pictureBox1.BackgroundImage.Clone());
+                    onUiThread(() => { using (Image cover = (Image)this.pictureBox1.BackgroundImage.Clone()) setCover(cover); });
                 }
             }
             catch
@@ -349,7 +363,7 @@ namespace LocalManga
             {
                 // Shows a one-based position, e.g. currImgIndex 4 of 20 reads "5/20"; with no
                 // images it reads "1/0".
-                this.label_progress.Text = (currImgIndex + 1) + "/" + totalImgCount;
+                onUiThread(() => this.label_progress.Text = (currImgIndex + 1) + "/" + totalImgCount);
             }
             catch
             {
@@ -362,7 +376,7 @@ namespace LocalManga
             //一个文件夹一本书
             //逐级子文件夹的排序方式是：先当前，再子孙
             fetchImagesFromSubFolder(this.key);
-            this.label_password.Text = "×";
+            onUiThread(() => this.label_password.Text = "×");
         }
 
         private void fetchImagesFromSubFolder(string path)
@@ -384,7 +398,7 @@ namespace LocalManga
                 // cover was loaded earlier.
                 if (!imgDone && pictureBox1.BackgroundImage == null)
                 {
-                    pictureBox1.BackgroundImage = Image.FromFile(file);
+                    onUiThread(() => pictureBox1.BackgroundImage = Image.FromFile(file));
                     imgDone = true;
                 }
                 // currImgIndex takes the running count before the increment, so it is the
@@ -485,7 +499,7 @@ namespace LocalManga
             List<string> imageList = getImageListByICSZIP();
             if (imageList == null || imageList.Count == 0)
             {
-                this.label_progress.Text = "？";
+                onUiThread(() => this.label_progress.Text = "？");
                 return;
             }
             if (pictureBox1.BackgroundImage == null)
@@ -516,7 +530,7 @@ namespace LocalManga
                         }
                         fout.Flush();
                         fout.Close();
-                        pictureBox1.BackgroundImage = Image.FromFile(Context.tempDir + f1);
+                        onUiThread(() => pictureBox1.BackgroundImage = Image.FromFile(Context.tempDir + f1));
                         break;
                     }
                 }
@@ -543,7 +557,7 @@ namespace LocalManga
             ZipInputStream zin = new ZipInputStream(File.OpenRead(key));
 
             // Starts as "×" and turns to "√" once any encrypted entry is seen.
-            this.label_password.Text = "×";
+            onUiThread(() => this.label_password.Text = "×");
 
             ZipEntry ze;
             while ((ze = zin.GetNextEntry()) != null)
@@ -551,7 +565,7 @@ namespace LocalManga
                 if (ze.IsCrypted)
                 {
                     zin.Password = password;
-                    this.label_password.Text = "√";
+                    onUiThread(() => this.label_password.Text = "√");
                 }
                 if (ImageUtil.isImageFile(ze.Name))
                 {
@@ -588,7 +602,7 @@ namespace LocalManga
             List<string> imageList = getImageListByRar();
             if (imageList == null || imageList.Count == 0)
             {
-                this.label_progress.Text = "？";
+                onUiThread(() => this.label_progress.Text = "？");
                 return;
             }
 
@@ -620,7 +634,7 @@ namespace LocalManga
                 try {
                     // The extracted file is looked up by its bare name, because entries are
                     // extracted without their folder path.
-                    pictureBox1.BackgroundImage = Image.FromFile(Context.tempDir + Path.GetFileName(imageList[0]));
+                    onUiThread(() => pictureBox1.BackgroundImage = Image.FromFile(Context.tempDir + Path.GetFileName(imageList[0])));
                 }
                 catch(Exception)
                 {
@@ -655,7 +669,7 @@ namespace LocalManga
             if (this.password != null && this.password.Trim().Length > 0)
             {
                 password0 = this.password;
-                this.label_password.Text = "√";
+                onUiThread(() => this.label_password.Text = "√");
             }
 
             psi.Arguments = "lb -p" + quoteArg(password0) + " \"" + key + "\"";
@@ -682,7 +696,7 @@ namespace LocalManga
             // "√".
             if (imageList.Count == 0)
             {
-                this.label_password.Text = "√";
+                onUiThread(() => this.label_password.Text = "√");
             }
 
             string[] imageList0 = imageList.ToArray();
@@ -699,7 +713,7 @@ namespace LocalManga
             List<string> imageList = getImageListBy7z();
             if (imageList == null || imageList.Count == 0)
             {
-                this.label_progress.Text = "？";
+                onUiThread(() => this.label_progress.Text = "？");
                 return;
             }
 
@@ -726,7 +740,7 @@ namespace LocalManga
                 process.Close();
                 try
                 {
-                    pictureBox1.BackgroundImage = Image.FromFile(Context.tempDir + Path.GetFileName(imageList[0]));
+                    onUiThread(() => pictureBox1.BackgroundImage = Image.FromFile(Context.tempDir + Path.GetFileName(imageList[0])));
                 }
                 catch
                 {
@@ -759,7 +773,7 @@ namespace LocalManga
             if (this.password != null && this.password.Trim().Length > 0)
             {
                 password0 = this.password;
-                this.label_password.Text = "√";
+                onUiThread(() => this.label_password.Text = "√");
             }
 
             psi.Arguments = "l -slt -p" + quoteArg(password0) + " \"" + key + "\"";
@@ -784,7 +798,7 @@ namespace LocalManga
 
             if (imageList.Count == 0)
             {
-                this.label_password.Text = "√";
+                onUiThread(() => this.label_password.Text = "√");
             }
 
             string[] imageList0 = imageList.ToArray();

@@ -23,11 +23,15 @@ namespace LocalManga.Tests
         public void DroppedFoldersPagesAndArchivesBecomeTiles()
         {
             string folder = TestApp.Folder("dropA", 4);
+            // Many other files make the scan reach the first page after the tile has its window.
+            for (int i = 0; i < 3000; i++) File.WriteAllText(Path.Combine(folder, "note" + i + ".txt"), "");
             string other = TestApp.Folder("dropB", 2);
             string zip = TestApp.Pack(TestApp.Folder("dropzip", 3), "dropzip.zip", "-tzip");
             string seven = TestApp.Pack(TestApp.Folder("drop7", 5), "drop7.7z");
             string rar = Path.Combine(Application.StartupPath, "data", "book.rar");
             ShelfForm shelf = TestApp.Shelf();
+            // The tiles' scanning threads must leave the controls to the thread that owns them.
+            Control.CheckForIllegalCrossThreadCalls = true;
 
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder, Path.Combine(other, "p2.png"), zip, seven, rar });
             shelf.ShelfForm_DragDrop(shelf, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
@@ -38,6 +42,7 @@ namespace LocalManga.Tests
             Assert.Equal(new[] { "dropA", "dropB", "dropzip", "drop7", "book" }, shelf.bookList.Select(b => b.label_name.Text));
             Assert.All(shelf.bookList, b => Assert.True(File.Exists(BookInfo.getCoverPath(b.key)), b.key));
             Assert.EndsWith(" [5]", shelf.Text);
+            Control.CheckForIllegalCrossThreadCalls = false;
             shelf.Dispose();
         }
 
