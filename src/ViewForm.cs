@@ -1329,6 +1329,11 @@ namespace LocalManga
 
 		private void ToolStripMenuItem_goto_Click(object sender, EventArgs e)
 		{
+			// Without pages there is nothing to go to.
+			if (imgList == null || imgList.Count == 0)
+			{
+				return;
+			}
 			// This and the offsets below let nextPage do the final load. The dialog gets the
 			// 1-based current page (idx-1+2). The chosen 1-based page p becomes index p-2, which
 			// nextPage increments to p-1. For example, choosing page 5 gives currentIdx 3, and
@@ -1347,6 +1352,9 @@ namespace LocalManga
 			{
 				currentIdx = -1;
 			}
+			// The chosen page opens at its first half, so nextPage moves on even from the first
+			// half of a split page.
+			partRead = -1;
 			nextPage();
 		}
 

@@ -99,6 +99,8 @@ namespace LocalManga.Tests
         public void GotoPageJumpsToTheChosenPage()
         {
             string book = TestApp.Folder("goto", 10);
+            // The jump starts from the first half of a split page.
+            TestApp.Page(book + "/p1.png", 40, 20, Color.FromArgb(1, 0, 0));
             ShelfForm shelf = TestApp.Shelf(book);
             Config.setValue(Config.VIEW_TURNPAGE_EFFECT, 1);
             ViewForm view = Open(book, "[1/10] goto");
@@ -110,6 +112,10 @@ namespace LocalManga.Tests
 
             Assert.Equal("[7/10] goto", view.Text);
             Assert.Equal(7, Shown(view).GetPixel(0, 0).R);
+            view.Close();
+            view = Open(System.IO.Path.Combine(TestApp.Books, "missing.zip"), "[0/0] missing.zip");
+            TestApp.Field<ToolStripMenuItem>(view, "ToolStripMenuItem_gotoPage").PerformClick();
+            Assert.Equal("[0/0] missing.zip", view.Text);
             view.Close();
             Config.setValue(Config.VIEW_TURNPAGE_EFFECT, 0);
             shelf.Dispose();
