@@ -42,6 +42,8 @@ namespace LocalManga.Tests
             expected.Add(Path.Combine(dir, "ch", "q1.png"));
             Assert.Equal(expected, ImageUtil.getImageList(expected[4], true));
             Config.setValue(Config.VIEW_WITHOUT_SUBFOLDER, true);
+            Record.currentView = TestApp.Folder("nopages", 0);
+            Assert.Null(ImageUtil.getImage(Record.currentView, true));
         }
 
         [Fact]

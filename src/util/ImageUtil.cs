@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 
 namespace LocalManga.util {
     /// <summary>
@@ -83,9 +84,10 @@ namespace LocalManga.util {
         private static Bitmap getImageFromFolder(string folderPath) {
             String key = Record.getRecord();		
             
-            // With no stored reading position, the first image of the folder's page list is shown.
+            // With no stored reading position, the first image of the folder's page list is shown;
+            // a folder without pages gives null.
             if (key == null || key.Trim().Length==0) {
-                key = getImgListFromFolder(folderPath)[0];
+                key = getImgListFromFolder(folderPath).FirstOrDefault();
             }
             if (File.Exists(key))
                 return (Bitmap)Image.FromFile(key);
