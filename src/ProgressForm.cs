@@ -21,9 +21,11 @@ namespace LocalManga
                 instance.Close();
                 instance = null;
             }
-            instance = new ProgressForm();
-            // ShowDialog blocks the caller until the dialog closes.
-            instance.ShowDialog(form);
+            ProgressForm dialog = instance = new ProgressForm();
+            // ShowDialog blocks the caller until the dialog closes. A closed modal dialog is only
+            // hidden, so it is disposed here.
+            dialog.ShowDialog(form);
+            dialog.Dispose();
         }
 
         /**

@@ -508,8 +508,9 @@ namespace LocalManga
 
         /// <summary>
         /// Scales the image so that its longer side is 50 px, keeping the aspect ratio with integer
-        /// truncation. For example, 200x100 becomes 50x25, and 100x400 becomes 12x50. It returns
-        /// null for a missing image or one with zero size.
+        /// truncation but at least 1 px. For example, 200x100 becomes 50x25, and 100x400 becomes
+        /// 12x50. It returns null for a missing image or one with zero size, and disposes the image
+        /// it scaled.
         /// </summary>
         private Image zoomPic(Image img)
         {
@@ -520,14 +521,16 @@ namespace LocalManga
             int w, h;
             if (img.Width >= img.Height)
             {
-                w = 50; h = img.Height * 50 / img.Width;
+                w = 50; h = Math.Max(1, img.Height * 50 / img.Width);
             }
             else
             {
-                w = (img.Width) * 50 / img.Height; h = 50;
+                w = Math.Max(1, (img.Width) * 50 / img.Height); h = 50;
             }
             
-            return new Bitmap(img, w, h);
+            Bitmap zoomed = new Bitmap(img, w, h);
+            img.Dispose();
+            return zoomed;
         }
 
         /// <summary>

@@ -106,6 +106,8 @@ namespace LocalManga
 				// split.
 				if (flag && bitmap.Width > 2 && bitmap.Height > 2)
 				{
+					// The half shown is a crop, and the whole page is disposed after it.
+					Bitmap whole = bitmap;
 					// A first visit (partRead -1 or 0) lands on 1 and shows the first half. A
 					// second load of the same spread (partRead 1 becomes 2) shows the other half
 					// and resets to 0, so the next load starts a new spread.
@@ -141,6 +143,7 @@ namespace LocalManga
 							bitmap = bitmap.Clone(rect4, PixelFormat.Format32bppRgb);
 						}
 					}
+					whole.Dispose();
 				}
 				else
 				{
@@ -1031,9 +1034,7 @@ namespace LocalManga
 				break;
 			case 2:
 				pictureBox1.Location = new Point(location.X, location.Y + base.ClientRectangle.Height / 16);
-				// This vertical end test compares Y with the image height rather than the client
-				// height.
-				if (pictureBox1.Location.Y > pictureBox1.Height)
+				if (pictureBox1.Location.Y > base.ClientRectangle.Height)
 				{
 					timer_slide_prev.Stop();
 					timer_slide_prev.Enabled = false;

@@ -36,9 +36,9 @@ namespace LocalManga.util
                 // value "A=B".
                 if (line.IndexOf('=') >= 0)
                 {
-                    // Dictionary.Add throws on a duplicate key, so a key repeated in the file, or
-                    // a second call, raises an exception.
-                    cfgMap.Add(line.Substring(0, line.IndexOf('=')).Trim(), line.Substring(line.IndexOf('=') + 1).Trim());
+                    // A key repeated in the file, or read again by a second call, keeps its last
+                    // value.
+                    cfgMap[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim();
                 }
             }
         }

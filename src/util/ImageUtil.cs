@@ -19,9 +19,9 @@ namespace LocalManga.util {
                 return false;
 
             // The extension keeps its leading dot and is lower-cased, so "C:\x\P01.JPG " gives
-            // ".jpg".
+            // ".jpg"; with a dot after it, it matches only a whole listed extension.
             String ext = path.Substring(path.LastIndexOf('.')).Trim().ToLower();
-            return (".jpg.bmp.png.gif.jpeg.tif.tiff.pcx".IndexOf(ext)>=0);
+            return (".jpg.bmp.png.gif.jpeg.tif.tiff.pcx.".IndexOf(ext + ".")>=0);
         }
 
         public static bool isPackageFile(String path) {
@@ -29,7 +29,7 @@ namespace LocalManga.util {
                 return false;
 
             String ext = path.Substring(path.LastIndexOf('.')).Trim().ToLower();
-            return (".zip.7z.rar.jar.apk.iso.tar".IndexOf(ext)>=0);
+            return (".zip.7z.rar.jar.apk.iso.tar.".IndexOf(ext + ".")>=0);
         }
 
         /// <summary>

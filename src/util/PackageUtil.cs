@@ -397,9 +397,8 @@ namespace LocalManga.util
 
             String ext = Record.currentView.Substring(Record.currentView.LastIndexOf('.')).ToLower();
 
-            // This extension list differs from the one used in getImage, so some types can be
-            // listed but not opened.
-            if (".zip.bz2.apk.jar.war.ear".IndexOf(ext) >= 0) getImageListByICSZIP();
+            // The same extension lists as in getImage, so every type listed can be opened.
+            if (".zip.apk.jar".IndexOf(ext) >= 0) getImageListByICSZIP();
             else if (".rar".IndexOf(ext) >= 0) getImageListByRar();
             else if (".7z.iso.tar".IndexOf(ext) >= 0) getImageListBy7z();
 
