@@ -74,7 +74,7 @@ namespace LocalManga
             this.ToolStripMenuItem_changeBkPic.Name = "ToolStripMenuItem_changeBkPic";
             this.ToolStripMenuItem_changeBkPic.Size = new System.Drawing.Size(148, 22);
             this.ToolStripMenuItem_changeBkPic.Text = "更换背景图片";
-            this.ToolStripMenuItem_changeBkPic.Click += new System.EventHandler(this.ToolStripMenuItem_btnpick_Click);
+            this.ToolStripMenuItem_changeBkPic.Click += new System.EventHandler(this.ToolStripMenuItem_changeBkPic_Click);
             // 
             // toolTip1
             // 
@@ -112,7 +112,7 @@ namespace LocalManga
             this.ToolStripMenuItem_changeBtnPicA.Name = "ToolStripMenuItem_changeBtnPicA";
             this.ToolStripMenuItem_changeBtnPicA.Size = new System.Drawing.Size(148, 22);
             this.ToolStripMenuItem_changeBtnPicA.Text = "更换按钮图片";
-            this.ToolStripMenuItem_changeBtnPicA.Click += new System.EventHandler(this.ToolStripMenuItem_changeBtnPica_Click);
+            this.ToolStripMenuItem_changeBtnPicA.Click += new System.EventHandler(this.ToolStripMenuItem_changeBtnPicA_Click);
             // 
             // pictureBox3
             // 
@@ -142,7 +142,7 @@ namespace LocalManga
             this.ToolStripMenuItem_changeBtnPicC.Name = "ToolStripMenuItem_changeBtnPicC";
             this.ToolStripMenuItem_changeBtnPicC.Size = new System.Drawing.Size(148, 22);
             this.ToolStripMenuItem_changeBtnPicC.Text = "更换按钮图片";
-            this.ToolStripMenuItem_changeBtnPicC.Click += new System.EventHandler(this.ToolStripMenuItem_btnpics_Click);
+            this.ToolStripMenuItem_changeBtnPicC.Click += new System.EventHandler(this.ToolStripMenuItem_changeBtnPicC_Click);
             // 
             // pictureBox2
             // 
@@ -172,7 +172,7 @@ namespace LocalManga
             this.ToolStripMenuItem_changeBtnPicB.Name = "ToolStripMenuItem_changeBtnPicB";
             this.ToolStripMenuItem_changeBtnPicB.Size = new System.Drawing.Size(148, 22);
             this.ToolStripMenuItem_changeBtnPicB.Text = "更换按钮图片";
-            this.ToolStripMenuItem_changeBtnPicB.Click += new System.EventHandler(this.ToolStripMenuItem_importBtnPicd_Click);
+            this.ToolStripMenuItem_changeBtnPicB.Click += new System.EventHandler(this.ToolStripMenuItem_changeBtnPicB_Click);
             // 
             // contextMenuStrip_import
             // 
@@ -191,7 +191,7 @@ namespace LocalManga
             this.ToolStripMenuItem_importPkg.Name = "ToolStripMenuItem_importPkg";
             this.ToolStripMenuItem_importPkg.Size = new System.Drawing.Size(196, 22);
             this.ToolStripMenuItem_importPkg.Text = "导入压缩包";
-            this.ToolStripMenuItem_importPkg.Click += new System.EventHandler(this.ToolStripMenuItem_batchImport_Click);
+            this.ToolStripMenuItem_importPkg.Click += new System.EventHandler(this.ToolStripMenuItem_importPkg_Click);
             // 
             // ToolStripMenuItem_importCD
             // 
@@ -210,7 +210,7 @@ namespace LocalManga
             this.ToolStripMenuItem_batchImport.Name = "ToolStripMenuItem_batchImport";
             this.ToolStripMenuItem_batchImport.Size = new System.Drawing.Size(196, 22);
             this.ToolStripMenuItem_batchImport.Text = "批量导入压缩包及光盘";
-            this.ToolStripMenuItem_batchImport.Click += new System.EventHandler(this.ToolStripMenuItem_realBatchImport_Click);
+            this.ToolStripMenuItem_batchImport.Click += new System.EventHandler(this.ToolStripMenuItem_batchImport_Click);
             // 
             // toolStripSeparator2
             // 

@@ -247,29 +247,29 @@ namespace LocalManga
             // countOnLine is only lowered when a row actually breaks, so if every book fits on one
             // line it stays equal to the book count.
             countOnLine = bookList.Count;
-            BookInfo[] bookdepends = bookList.ToArray();
+            BookInfo[] books = bookList.ToArray();
             // Order 0 applies no sort and keeps the order of bookList, which is the order the
             // books were loaded or added. The other orders sort a copy, so bookList itself is
             // never reordered.
             switch (Config.getInt("SHELF_ORDER"))
             {
                 case 1:
-                    Array.Sort(bookdepends, new NameSort());
+                    Array.Sort(books, new NameSort());
                     break;
                 case 2:
-                    Array.Sort(bookdepends, new TotalSort());
+                    Array.Sort(books, new TotalSort());
                     break;
                 case 3:
-                    Array.Sort(bookdepends, new CurrSort());
+                    Array.Sort(books, new CurrSort());
                     break;
                 default:
                     break;
             }
-            int reali = 0;
-            while (i < bookdepends.Length)
+            int row = 0;
+            while (i < books.Length)
             {
                 int j = 0;
-                while (i < bookdepends.Length)
+                while (i < books.Length)
                 {
                     // Tiles sit on a 260 px column pitch starting 10 px in, and a tile needs 270
                     // px of width from its left edge. With a panel 800 px wide, columns start at x
@@ -284,12 +284,12 @@ namespace LocalManga
                     // Rows sit on a 130 px pitch starting at y = 75, below the three 50 px buttons
                     // placed at y = 12. Because the panel was scrolled to the top first, these
                     // coordinates are measured from the top of the content.
-                    int y = reali * 130 + 75;
-                    bookdepends[i].Location = new Point(x, y);
+                    int y = row * 130 + 75;
+                    books[i].Location = new Point(x, y);
                     try
                     {
-						panel1.Controls.Add(bookdepends[i]);
-						bookdepends[i].BringToFront();
+						panel1.Controls.Add(books[i]);
+						books[i].BringToFront();
                     }
                     catch
                     {
@@ -298,7 +298,7 @@ namespace LocalManga
                     i++;
                     j++;
                 }
-                reali++;  
+                row++;  
             }
             // The book count is kept as the last space-separated part of the title, and the
             // constructor appends " [0]" so that this part always exists. Any title change has to
@@ -306,7 +306,7 @@ namespace LocalManga
             int last = this.Text.LastIndexOf(' ');
             if (last > 0)
             {
-                this.Text = this.Text.Substring(0, last) + " [" + bookdepends.Length + "]";
+                this.Text = this.Text.Substring(0, last) + " [" + books.Length + "]";
             }
         }
 
@@ -389,7 +389,7 @@ namespace LocalManga
             panel1.Focus();
         }
 
-        private void ToolStripMenuItem_batchImport_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_importPkg_Click(object sender, EventArgs e)
         {
             importFile("压缩包|*.zip;*.rar;*.7z;*.tar;*.jar;*.apk");
         }
@@ -420,7 +420,7 @@ namespace LocalManga
         /// </summary>
         private static string[] batchFiles=null;
 
-        private void ToolStripMenuItem_realBatchImport_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_batchImport_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folder = new FolderBrowserDialog();
             if (folder.ShowDialog() != DialogResult.OK)
@@ -557,7 +557,7 @@ namespace LocalManga
             }
         }
 
-        private void ToolStripMenuItem_changeBtnPica_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_changeBtnPicA_Click(object sender, EventArgs e)
         {
             Image img = zoomPic(getPic());
             if (img == null)
@@ -587,7 +587,7 @@ namespace LocalManga
             pictureBox1.BackgroundImage = img;
         }
 
-        private void ToolStripMenuItem_importBtnPicd_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_changeBtnPicB_Click(object sender, EventArgs e)
         {
             Image img = zoomPic(getPic());
             if (img == null)
@@ -615,7 +615,7 @@ namespace LocalManga
             pictureBox2.BackgroundImage = img;
         }
 
-        private void ToolStripMenuItem_btnpics_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_changeBtnPicC_Click(object sender, EventArgs e)
         {
             Image img = zoomPic(getPic());
             if (img == null)
@@ -643,7 +643,7 @@ namespace LocalManga
             pictureBox3.BackgroundImage = img;
         }
 
-        private void ToolStripMenuItem_btnpick_Click(object sender, EventArgs e)
+        private void ToolStripMenuItem_changeBkPic_Click(object sender, EventArgs e)
         {
             Image img = getPic();
             if (img == null)
