@@ -81,22 +81,22 @@ namespace LocalManga
 						bookInfo.setCover(bitmap);
 					}
 				}
-				bool flag = false;
-				int @int = Config.getInt("VIEW_DIRECTION");
+				bool split = false;
+				int direction = Config.getInt("VIEW_DIRECTION");
 				switch (Config.getInt("VIEW_SPLITE"))
 				{
 				case 0:
-					flag = false;
+					split = false;
 					break;
 				case 1:
 					// Mode 1 splits every page and mode 2 splits only landscape pages. Vertical
 					// reading (direction 2) never splits.
-					flag = (@int == 0 || @int == 1);
+					split = (direction == 0 || direction == 1);
 					break;
 				case 2:
-					if ((@int == 0 || @int == 1) && bitmap.Width > bitmap.Height)
+					if ((direction == 0 || direction == 1) && bitmap.Width > bitmap.Height)
 					{
-						flag = true;
+						split = true;
 					}
 					break;
 				}
@@ -104,7 +104,7 @@ namespace LocalManga
 				// Width / 2 is never 0 for Clone. partRead alternates as a half-page cursor: 1
 				// means the first half is showing, 0 the second, and -1 means the page is not
 				// split.
-				if (flag && bitmap.Width > 2 && bitmap.Height > 2)
+				if (split && bitmap.Width > 2 && bitmap.Height > 2)
 				{
 					// The half shown is a crop, and the whole page is disposed after it.
 					Bitmap whole = bitmap;
@@ -118,29 +118,29 @@ namespace LocalManga
 						// Direction 0 reads right to left, so its first half is the right side.
 						// Direction 1 reads left to right and starts from the left side. For a
 						// 2000x1400 spread, each half is a 1000x1400 crop.
-						if (@int == 0)
+						if (direction == 0)
 						{
 							Rectangle rect = new Rectangle(bitmap.Width / 2, 0, bitmap.Width / 2, bitmap.Height);
 							bitmap = bitmap.Clone(rect, PixelFormat.Format32bppRgb);
 						}
-						if (@int == 1)
+						if (direction == 1)
 						{
-							Rectangle rect2 = new Rectangle(0, 0, bitmap.Width / 2, bitmap.Height);
-							bitmap = bitmap.Clone(rect2, PixelFormat.Format32bppRgb);
+							Rectangle rect = new Rectangle(0, 0, bitmap.Width / 2, bitmap.Height);
+							bitmap = bitmap.Clone(rect, PixelFormat.Format32bppRgb);
 						}
 					}
 					else if (this.partRead > 1)
 					{
 						this.partRead = 0;
-						if (@int == 0)
+						if (direction == 0)
 						{
-							Rectangle rect3 = new Rectangle(0, 0, bitmap.Width / 2, bitmap.Height);
-							bitmap = bitmap.Clone(rect3, PixelFormat.Format32bppRgb);
+							Rectangle rect = new Rectangle(0, 0, bitmap.Width / 2, bitmap.Height);
+							bitmap = bitmap.Clone(rect, PixelFormat.Format32bppRgb);
 						}
-						if (@int == 1)
+						if (direction == 1)
 						{
-							Rectangle rect4 = new Rectangle(bitmap.Width / 2, 0, bitmap.Width / 2, bitmap.Height);
-							bitmap = bitmap.Clone(rect4, PixelFormat.Format32bppRgb);
+							Rectangle rect = new Rectangle(bitmap.Width / 2, 0, bitmap.Width / 2, bitmap.Height);
+							bitmap = bitmap.Clone(rect, PixelFormat.Format32bppRgb);
 						}
 					}
 					whole.Dispose();
@@ -182,30 +182,30 @@ namespace LocalManga
 				pictureBox1.Size = new Size(width, height);
 				break;
 			case 1:
-				pictureBox1.Size = new Size(base.ClientRectangle.Width, base.ClientRectangle.Height);
+				pictureBox1.Size = new Size(ClientRectangle.Width, ClientRectangle.Height);
 				break;
 			case 2:
 				// Fits the height and keeps the aspect ratio. For example, a 1000x1500 image in a
 				// 600-tall client gives a 400x600 box.
-				pictureBox1.Size = new Size((int)((double)base.ClientRectangle.Height * (double)width / (double)height), base.ClientRectangle.Height);
+				pictureBox1.Size = new Size((int)((double)ClientRectangle.Height * width / height), ClientRectangle.Height);
 				break;
 			case 3:
-				pictureBox1.Size = new Size(base.ClientRectangle.Width, (int)((double)base.ClientRectangle.Width * (double)height / (double)width));
+				pictureBox1.Size = new Size(ClientRectangle.Width, (int)((double)ClientRectangle.Width * height / width));
 				break;
 			case 4:
 				// Fixed zoom: VIEW_ZOOM 1.5 turns an 800x1200 image into 1200x1800.
-				pictureBox1.Size = new Size((int)((decimal)width * Config.getFloat("VIEW_ZOOM")), (int)((decimal)height * Config.getFloat("VIEW_ZOOM")));
+				pictureBox1.Size = new Size((int)(width * Config.getFloat("VIEW_ZOOM")), (int)(height * Config.getFloat("VIEW_ZOOM")));
 				break;
 			case 5:
 				// Best fit compares aspect ratios. An image wider than the window fits to width,
 				// otherwise it fits to height.
-				if ((double)width / (double)height > (double)base.ClientRectangle.Width / (double)base.ClientRectangle.Height)
+				if ((double)width / height > (double)ClientRectangle.Width / ClientRectangle.Height)
 				{
-					pictureBox1.Size = new Size(base.ClientRectangle.Width, (int)((double)base.ClientRectangle.Width * (double)height / (double)width));
+					pictureBox1.Size = new Size(ClientRectangle.Width, (int)((double)ClientRectangle.Width * height / width));
 				}
 				else
 				{
-					pictureBox1.Size = new Size((int)((double)base.ClientRectangle.Height * (double)width / (double)height), base.ClientRectangle.Height);
+					pictureBox1.Size = new Size((int)((double)ClientRectangle.Height * width / height), ClientRectangle.Height);
 				}
 				break;
 			}
@@ -215,13 +215,13 @@ namespace LocalManga
 		{
 			int x = 0;
 			int y = 0;
-			if (pictureBox1.Height < base.ClientRectangle.Height)
+			if (pictureBox1.Height < ClientRectangle.Height)
 			{
-				y = (base.ClientRectangle.Height - pictureBox1.Height) / 2;
+				y = (ClientRectangle.Height - pictureBox1.Height) / 2;
 			}
-			if (pictureBox1.Width < base.ClientRectangle.Width)
+			if (pictureBox1.Width < ClientRectangle.Width)
 			{
-				x = (base.ClientRectangle.Width - pictureBox1.Width) / 2;
+				x = (ClientRectangle.Width - pictureBox1.Width) / 2;
 			}
 			else
 			{
@@ -230,10 +230,10 @@ namespace LocalManga
 				switch (Config.getInt("VIEW_DIRECTION"))
 				{
 				case 0:
-					x = base.ClientRectangle.Width - pictureBox1.Width;
+					x = ClientRectangle.Width - pictureBox1.Width;
 					break;
 				case 2:
-					x = (base.ClientRectangle.Width - pictureBox1.Width) / 2;
+					x = (ClientRectangle.Width - pictureBox1.Width) / 2;
 					break;
 				}
 			}
@@ -244,33 +244,33 @@ namespace LocalManga
 		/// Clamps a dragged position so the image never leaves a gap at an edge. On an axis where
 		/// the image is smaller than the window, it stays centred.
 		/// </summary>
-		private Point lawImageLocation(Point location)
+		private Point clampImageLocation(Point location)
 		{
 			int x = location.X;
 			int y = location.Y;
-			if (pictureBox1.Height < base.ClientRectangle.Height)
+			if (pictureBox1.Height < ClientRectangle.Height)
 			{
-				y = (base.ClientRectangle.Height - pictureBox1.Height) / 2;
+				y = (ClientRectangle.Height - pictureBox1.Height) / 2;
 			}
 			else if (y > 0)
 			{
 				y = 0;
 			}
-			else if (y + pictureBox1.Height < base.ClientRectangle.Height)
+			else if (y + pictureBox1.Height < ClientRectangle.Height)
 			{
-				y = base.ClientRectangle.Height - pictureBox1.Height;
+				y = ClientRectangle.Height - pictureBox1.Height;
 			}
-			if (pictureBox1.Width < base.ClientRectangle.Width)
+			if (pictureBox1.Width < ClientRectangle.Width)
 			{
-				x = (base.ClientRectangle.Width - pictureBox1.Width) / 2;
+				x = (ClientRectangle.Width - pictureBox1.Width) / 2;
 			}
 			else if (x > 0)
 			{
 				x = 0;
 			}
-			else if (x + pictureBox1.Width < base.ClientRectangle.Width)
+			else if (x + pictureBox1.Width < ClientRectangle.Width)
 			{
-				x = base.ClientRectangle.Width - pictureBox1.Width;
+				x = ClientRectangle.Width - pictureBox1.Width;
 			}
 			return new Point(x, y);
 		}
@@ -295,7 +295,7 @@ namespace LocalManga
 				{
 					DirectoryInfo parent = Directory.GetParent(Record.currentView);
 					DirectoryInfo[] directories = parent.GetDirectories();
-					string[] array = new string[directories.Length];
+					string[] dirs = new string[directories.Length];
 					for (int i = 0; i < directories.Length; i++)
 					{
 						string fullName = directories[i].FullName;
@@ -303,37 +303,36 @@ namespace LocalManga
 						{
 							fullName = fullName.Substring(0, fullName.Length - 1);
 						}
-						array[i] = fullName;
+						dirs[i] = fullName;
 					}
 					if (!Config.getBool("VIEW_ORDER_SYSTEM"))
 					{
-						Array.Sort(array, new FileSort());
+						Array.Sort(dirs, new FileSort());
 					}
-					int num;
-					for (num = 0; num < array.Length && !array[num].Equals(Record.currentView); num++)
+					int dirIdx;
+					for (dirIdx = 0; dirIdx < dirs.Length && !dirs[dirIdx].Equals(Record.currentView); dirIdx++)
 					{
 					}
-					// If the current path is not found, num becomes Length + 1 and the method
+					// If the current path is not found, dirIdx becomes Length + 1 and the method
 					// returns.
-					num++;
-					if (num >= array.Length)
+					dirIdx++;
+					if (dirIdx >= dirs.Length)
 					{
 						return;
 					}
 					// The form is closed and disposed before the next volume opens in a new
 					// ViewForm.
-					showInstance(array[num]);
+					showInstance(dirs[dirIdx]);
 					return;
 				}
 				string directoryName = Path.GetDirectoryName(Path.GetFullPath(Record.currentView));
 				string[] files = Directory.GetFiles(directoryName);
 				List<string> list = new List<string>();
-				string[] array2 = files;
-				foreach (string text in array2)
+				foreach (string file in files)
 				{
-					if (ImageUtil.isPackageFile(text))
+					if (ImageUtil.isPackageFile(file))
 					{
-						list.Add(text);
+						list.Add(file);
 					}
 				}
 				// In archive mode, only package files in the same folder count as volumes.
@@ -342,16 +341,16 @@ namespace LocalManga
 				{
 					Array.Sort(files, new FileSort());
 				}
-				int num2;
-				for (num2 = 0; num2 < files.Length && !files[num2].Equals(Record.currentView); num2++)
+				int fileIdx;
+				for (fileIdx = 0; fileIdx < files.Length && !files[fileIdx].Equals(Record.currentView); fileIdx++)
 				{
 				}
-				num2++;
-				if (num2 >= files.Length)
+				fileIdx++;
+				if (fileIdx >= files.Length)
 				{
 					return;
 				}
-				showInstance(files[num2]);
+				showInstance(files[fileIdx]);
 				return;
 			}
 			// Effect 0 animates and lets the timer tick change the index. Effect 1 changes the
@@ -403,7 +402,7 @@ namespace LocalManga
 				{
 					DirectoryInfo parent = Directory.GetParent(Record.currentView);
 					DirectoryInfo[] directories = parent.GetDirectories();
-					string[] array = new string[directories.Length];
+					string[] dirs = new string[directories.Length];
 					for (int i = 0; i < directories.Length; i++)
 					{
 						string fullName = directories[i].FullName;
@@ -411,37 +410,36 @@ namespace LocalManga
 						{
 							fullName = fullName.Substring(0, fullName.Length - 1);
 						}
-						array[i] = fullName;
+						dirs[i] = fullName;
 					}
 					if (!Config.getBool("VIEW_ORDER_SYSTEM"))
 					{
-						Array.Sort(array, new FileSort());
+						Array.Sort(dirs, new FileSort());
 					}
-					int num;
-					for (num = 0; num < array.Length && !array[num].Equals(Record.currentView); num++)
+					int dirIdx;
+					for (dirIdx = 0; dirIdx < dirs.Length && !dirs[dirIdx].Equals(Record.currentView); dirIdx++)
 					{
 					}
-					if (num >= array.Length)
-					{
-						return;
-					}
-					num--;
-					if (num < 0)
+					if (dirIdx >= dirs.Length)
 					{
 						return;
 					}
-					showInstance(array[num]);
+					dirIdx--;
+					if (dirIdx < 0)
+					{
+						return;
+					}
+					showInstance(dirs[dirIdx]);
 					return;
 				}
 				string directoryName = Path.GetDirectoryName(Path.GetFullPath(Record.currentView));
 				string[] files = Directory.GetFiles(directoryName);
 				List<string> list = new List<string>();
-				string[] array2 = files;
-				foreach (string text in array2)
+				foreach (string file in files)
 				{
-					if (ImageUtil.isPackageFile(text))
+					if (ImageUtil.isPackageFile(file))
 					{
-						list.Add(text);
+						list.Add(file);
 					}
 				}
 				files = list.ToArray();
@@ -449,20 +447,20 @@ namespace LocalManga
 				{
 					Array.Sort(files, new FileSort());
 				}
-				int num2;
-				for (num2 = 0; num2 < files.Length && !files[num2].Equals(Record.currentView); num2++)
+				int fileIdx;
+				for (fileIdx = 0; fileIdx < files.Length && !files[fileIdx].Equals(Record.currentView); fileIdx++)
 				{
 				}
-				if (num2 >= files.Length)
-				{
-					return;
-				}
-				num2--;
-				if (num2 < 0)
+				if (fileIdx >= files.Length)
 				{
 					return;
 				}
-				showInstance(files[num2]);
+				fileIdx--;
+				if (fileIdx < 0)
+				{
+					return;
+				}
+				showInstance(files[fileIdx]);
 				return;
 			}
 			switch (Config.getInt("VIEW_TURNPAGE_EFFECT"))
@@ -572,7 +570,7 @@ namespace LocalManga
 			{
 				isOnBound += 8;
 			}
-			if (pictureBox1.Location.X + pictureBox1.Width < base.ClientRectangle.Width + Config.getInt("VIEW_MOUSE_BOUNDEXACT"))
+			if (pictureBox1.Location.X + pictureBox1.Width < ClientRectangle.Width + Config.getInt("VIEW_MOUSE_BOUNDEXACT"))
 			{
 				isOnBound += 2;
 			}
@@ -580,7 +578,7 @@ namespace LocalManga
 			{
 				isOnBound++;
 			}
-			if (pictureBox1.Location.Y + pictureBox1.Height < base.ClientRectangle.Height + Config.getInt("VIEW_MOUSE_BOUNDEXACT"))
+			if (pictureBox1.Location.Y + pictureBox1.Height < ClientRectangle.Height + Config.getInt("VIEW_MOUSE_BOUNDEXACT"))
 			{
 				isOnBound += 4;
 			}
@@ -607,7 +605,7 @@ namespace LocalManga
 					switch (Config.getInt("VIEW_DIRECTION"))
 					{
 					case 0:
-						if (ptInBox.X < base.ClientRectangle.Width / 2)
+						if (ptInBox.X < ClientRectangle.Width / 2)
 						{
 							nextPage();
 						}
@@ -617,7 +615,7 @@ namespace LocalManga
 						}
 						break;
 					case 1:
-						if (ptInBox.X < base.ClientRectangle.Width / 2)
+						if (ptInBox.X < ClientRectangle.Width / 2)
 						{
 							lastPage();
 						}
@@ -627,7 +625,7 @@ namespace LocalManga
 						}
 						break;
 					case 2:
-						if (ptInBox.Y < base.ClientRectangle.Height / 2)
+						if (ptInBox.Y < ClientRectangle.Height / 2)
 						{
 							lastPage();
 						}
@@ -745,8 +743,8 @@ namespace LocalManga
 			instance = this;
 			InitializeComponent();
 			BackColor = Color.FromArgb(Config.getInt("VIEW_BACKCOLOR_RED"), Config.getInt("VIEW_BACKCOLOR_GREEN"), Config.getInt("VIEW_BACKCOLOR_BLUE"));
-			base.Location = new Point(Config.getInt("VIEW_LOCATION_X"), Config.getInt("VIEW_LOCATION_Y"));
-			base.Size = new Size(Config.getInt("VIEW_SIZE_WIDTH"), Config.getInt("VIEW_SIZE_HEIGHT"));
+			Location = new Point(Config.getInt("VIEW_LOCATION_X"), Config.getInt("VIEW_LOCATION_Y"));
+			Size = new Size(Config.getInt("VIEW_SIZE_WIDTH"), Config.getInt("VIEW_SIZE_HEIGHT"));
 			// Clears the password and archive state left by a previously viewed package.
 			Record.currentPwd = "";
 			PackageUtil.imageList = null;
@@ -814,7 +812,7 @@ namespace LocalManga
 			{
 				// Moves the image by the pointer offset from the press point, which is relative to
 				// the box.
-				pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X + e.X - mouseDownPoint.X, pictureBox1.Location.Y + e.Y - mouseDownPoint.Y));
+				pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X + e.X - mouseDownPoint.X, pictureBox1.Location.Y + e.Y - mouseDownPoint.Y));
 			}
 		}
 
@@ -841,11 +839,11 @@ namespace LocalManga
 			{
 				setImageSize(pictureBox1.BackgroundImage.Width, pictureBox1.BackgroundImage.Height);
 				setImageLocation();
-				if (base.WindowState == FormWindowState.Normal)
+				if (WindowState == FormWindowState.Normal)
 				{
 					Config.setValue("VIEW_SIZE_WIDTH", Width);
 					Config.setValue("VIEW_SIZE_HEIGHT", Height);
-					if (base.FormBorderStyle == FormBorderStyle.None)
+					if (FormBorderStyle == FormBorderStyle.None)
 					{
 						Config.setValue("VIEW_WINDOW_STATUS", 1);
 					}
@@ -854,9 +852,9 @@ namespace LocalManga
 						Config.setValue("VIEW_WINDOW_STATUS", 0);
 					}
 				}
-				else if (base.WindowState == FormWindowState.Maximized)
+				else if (WindowState == FormWindowState.Maximized)
 				{
-					if (base.FormBorderStyle == FormBorderStyle.None)
+					if (FormBorderStyle == FormBorderStyle.None)
 					{
 						Config.setValue("VIEW_WINDOW_STATUS", 3);
 					}
@@ -871,18 +869,18 @@ namespace LocalManga
 		private void ViewForm_Shown(object sender, EventArgs e)
 		{
 			// The location is applied again after Show, because showing the form can move it.
-			base.Location = new Point(Config.getInt("VIEW_LOCATION_X"), Config.getInt("VIEW_LOCATION_Y"));
+			Location = new Point(Config.getInt("VIEW_LOCATION_X"), Config.getInt("VIEW_LOCATION_Y"));
 			switch (Config.getInt("VIEW_WINDOW_STATUS"))
 			{
 			case 1:
-				base.FormBorderStyle = FormBorderStyle.None;
+				FormBorderStyle = FormBorderStyle.None;
 				break;
 			case 2:
-				base.WindowState = FormWindowState.Maximized;
+				WindowState = FormWindowState.Maximized;
 				break;
 			case 3:
-				base.WindowState = FormWindowState.Maximized;
-				base.FormBorderStyle = FormBorderStyle.None;
+				WindowState = FormWindowState.Maximized;
+				FormBorderStyle = FormBorderStyle.None;
 				break;
 			}
 			// The image list loads only once the form is shown. Until then imgList is null, and
@@ -919,8 +917,8 @@ namespace LocalManga
 			case 0:
 				// Each 10 ms tick moves the image one sixteenth of the client width. The slide
 				// ends once the image is fully off screen.
-				pictureBox1.Location = new Point(location.X + base.ClientRectangle.Width / 16, location.Y);
-				if (pictureBox1.Location.X > base.ClientRectangle.Width)
+				pictureBox1.Location = new Point(location.X + ClientRectangle.Width / 16, location.Y);
+				if (pictureBox1.Location.X > ClientRectangle.Width)
 				{
 					timer_slide_next.Stop();
 					timer_slide_next.Enabled = false;
@@ -940,7 +938,7 @@ namespace LocalManga
 				}
 				break;
 			case 1:
-				pictureBox1.Location = new Point(location.X - base.ClientRectangle.Width / 16, location.Y);
+				pictureBox1.Location = new Point(location.X - ClientRectangle.Width / 16, location.Y);
 				if (pictureBox1.Location.X + pictureBox1.Width < 0)
 				{
 					timer_slide_next.Stop();
@@ -961,7 +959,7 @@ namespace LocalManga
 				}
 				break;
 			case 2:
-				pictureBox1.Location = new Point(location.X, location.Y - base.ClientRectangle.Height / 16);
+				pictureBox1.Location = new Point(location.X, location.Y - ClientRectangle.Height / 16);
 				if (pictureBox1.Location.Y + pictureBox1.Height < 0)
 				{
 					timer_slide_next.Stop();
@@ -991,7 +989,7 @@ namespace LocalManga
 			switch (Config.getInt("VIEW_DIRECTION"))
 			{
 			case 0:
-				pictureBox1.Location = new Point(location.X - base.ClientRectangle.Width / 16, location.Y);
+				pictureBox1.Location = new Point(location.X - ClientRectangle.Width / 16, location.Y);
 				if (pictureBox1.Location.X + pictureBox1.Width < 0)
 				{
 					timer_slide_prev.Stop();
@@ -1012,8 +1010,8 @@ namespace LocalManga
 				}
 				break;
 			case 1:
-				pictureBox1.Location = new Point(location.X + base.ClientRectangle.Width / 16, location.Y);
-				if (pictureBox1.Location.X > base.ClientRectangle.Width)
+				pictureBox1.Location = new Point(location.X + ClientRectangle.Width / 16, location.Y);
+				if (pictureBox1.Location.X > ClientRectangle.Width)
 				{
 					timer_slide_prev.Stop();
 					timer_slide_prev.Enabled = false;
@@ -1033,8 +1031,8 @@ namespace LocalManga
 				}
 				break;
 			case 2:
-				pictureBox1.Location = new Point(location.X, location.Y + base.ClientRectangle.Height / 16);
-				if (pictureBox1.Location.Y > base.ClientRectangle.Height)
+				pictureBox1.Location = new Point(location.X, location.Y + ClientRectangle.Height / 16);
+				if (pictureBox1.Location.Y > ClientRectangle.Height)
 				{
 					timer_slide_prev.Stop();
 					timer_slide_prev.Enabled = false;
@@ -1072,8 +1070,8 @@ namespace LocalManga
 		{
 			// Location and progress are saved before the shelf check. Without a shelf the program
 			// exits, unless another book replaces this viewer, and the saves below are skipped.
-			Config.setValue("VIEW_LOCATION_X", base.Location.X);
-			Config.setValue("VIEW_LOCATION_Y", base.Location.Y);
+			Config.setValue("VIEW_LOCATION_X", Location.X);
+			Config.setValue("VIEW_LOCATION_Y", Location.Y);
 			BookInfo bookInfo = findBookInfo();
 			if (bookInfo != null)
 			{
@@ -1117,7 +1115,7 @@ namespace LocalManga
 				case Keys.Up:
 					if (Config.getBool("VIEW_KEYMOVE_OPPO"))
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y - Config.getInt("VIEW_KEYMOVE_STEP")));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y - Config.getInt("VIEW_KEYMOVE_STEP")));
 						if (isOnBound == 4 || isOnBound == 5 || isOnBound == 6 || isOnBound == 7 || isOnBound == 12 || isOnBound == 13 || isOnBound == 14 || isOnBound == 15)
 						{
 							onBound(2, isByMouse: false);
@@ -1125,7 +1123,7 @@ namespace LocalManga
 					}
 					else
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y + Config.getInt("VIEW_KEYMOVE_STEP")));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y + Config.getInt("VIEW_KEYMOVE_STEP")));
 						if (isOnBound == 1 || isOnBound == 3 || isOnBound == 5 || isOnBound == 7 || isOnBound == 9 || isOnBound == 11 || isOnBound == 13 || isOnBound == 15)
 						{
 							onBound(0, isByMouse: false);
@@ -1135,7 +1133,7 @@ namespace LocalManga
 				case Keys.Down:
 					if (Config.getBool("VIEW_KEYMOVE_OPPO"))
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y + Config.getInt("VIEW_KEYMOVE_STEP")));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y + Config.getInt("VIEW_KEYMOVE_STEP")));
 						if (isOnBound == 1 || isOnBound == 3 || isOnBound == 5 || isOnBound == 7 || isOnBound == 9 || isOnBound == 11 || isOnBound == 13 || isOnBound == 15)
 						{
 							onBound(0, isByMouse: false);
@@ -1143,7 +1141,7 @@ namespace LocalManga
 					}
 					else
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y - Config.getInt("VIEW_KEYMOVE_STEP")));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X, pictureBox1.Location.Y - Config.getInt("VIEW_KEYMOVE_STEP")));
 						if (isOnBound == 4 || isOnBound == 5 || isOnBound == 6 || isOnBound == 7 || isOnBound == 12 || isOnBound == 13 || isOnBound == 14 || isOnBound == 15)
 						{
 							onBound(2, isByMouse: false);
@@ -1153,7 +1151,7 @@ namespace LocalManga
 				case Keys.Left:
 					if (Config.getBool("VIEW_KEYMOVE_OPPO"))
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X - Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X - Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
 						if (isOnBound == 2 || isOnBound == 3 || isOnBound == 6 || isOnBound == 7 || isOnBound == 10 || isOnBound == 11 || isOnBound == 14 || isOnBound == 15)
 						{
 							onBound(1, isByMouse: false);
@@ -1161,7 +1159,7 @@ namespace LocalManga
 					}
 					else
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X + Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X + Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
 						if (isOnBound >= 8 && isOnBound <= 15)
 						{
 							onBound(3, isByMouse: false);
@@ -1171,7 +1169,7 @@ namespace LocalManga
 				case Keys.Right:
 					if (Config.getBool("VIEW_KEYMOVE_OPPO"))
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X + Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X + Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
 						if (isOnBound >= 8 && isOnBound <= 15)
 						{
 							onBound(3, isByMouse: false);
@@ -1179,7 +1177,7 @@ namespace LocalManga
 					}
 					else
 					{
-						pictureBox1.Location = lawImageLocation(new Point(pictureBox1.Location.X - Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
+						pictureBox1.Location = clampImageLocation(new Point(pictureBox1.Location.X - Config.getInt("VIEW_KEYMOVE_STEP"), pictureBox1.Location.Y));
 						if (isOnBound == 2 || isOnBound == 3 || isOnBound == 6 || isOnBound == 7 || isOnBound == 10 || isOnBound == 11 || isOnBound == 14 || isOnBound == 15)
 						{
 							onBound(1, isByMouse: false);
@@ -1255,7 +1253,7 @@ namespace LocalManga
 				switch (Config.getInt("VIEW_DIRECTION"))
 				{
 				case 0:
-					if (e.X + pictureBox1.Location.X < base.ClientRectangle.Width / 2)
+					if (e.X + pictureBox1.Location.X < ClientRectangle.Width / 2)
 					{
 						nextPage();
 					}
@@ -1265,7 +1263,7 @@ namespace LocalManga
 					}
 					break;
 				case 1:
-					if (e.X + pictureBox1.Location.X < base.ClientRectangle.Width / 2)
+					if (e.X + pictureBox1.Location.X < ClientRectangle.Width / 2)
 					{
 						lastPage();
 					}
@@ -1275,7 +1273,7 @@ namespace LocalManga
 					}
 					break;
 				case 2:
-					if (e.Y + pictureBox1.Location.Y < base.ClientRectangle.Height / 2)
+					if (e.Y + pictureBox1.Location.Y < ClientRectangle.Height / 2)
 					{
 						lastPage();
 					}
@@ -1374,10 +1372,10 @@ namespace LocalManga
 
 		private void ViewForm_DragDrop(object sender, DragEventArgs e)
 		{
-			string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-			if (array != null && array.Length > 0)
+			string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+			if (files != null && files.Length > 0)
 			{
-				showInstance(array[0]);
+				showInstance(files[0]);
 			}
 		}
 
