@@ -224,8 +224,7 @@ namespace LocalManga
             {
                 try
                 {                    
-                    Control.ControlCollection cc = panel1.Controls;
-                    foreach (Control c in cc)
+                    foreach (Control c in panel1.Controls)
                     {
                         if (c is BookInfo)
                         {

@@ -13,7 +13,7 @@ namespace LocalManga.util
     {
         public static string tempDir = Path.Combine(Path.GetTempPath(), "LocalManga") + Path.DirectorySeparatorChar;
 
-        private static Dictionary<string, string> cfgMap = new Dictionary<string, string>();
+        private static Dictionary<string, string> languageMap = new Dictionary<string, string>();
 
         /**
          * 初始化语言资源
@@ -38,7 +38,7 @@ namespace LocalManga.util
                 {
                     // A key repeated in the file, or read again by a second call, keeps its last
                     // value.
-                    cfgMap[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim();
+                    languageMap[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim();
                 }
             }
         }
@@ -50,37 +50,37 @@ namespace LocalManga.util
         {
             // Unknown keys are ignored, so a partial language file keeps the remaining default
             // texts.
-            if (cfgMap.ContainsKey(lb)) label.Text = cfgMap[lb];
+            if (languageMap.ContainsKey(lb)) label.Text = languageMap[lb];
         }
 
         public static void setLanguage(ToolStripMenuItem menu, String lb)
         {
-            if (cfgMap.ContainsKey(lb)) menu.Text = cfgMap[lb];
+            if (languageMap.ContainsKey(lb)) menu.Text = languageMap[lb];
         }
 
         public static void setLanguage(Form form, String lb)
         {
-            if (cfgMap.ContainsKey(lb)) form.Text = cfgMap[lb];
+            if (languageMap.ContainsKey(lb)) form.Text = languageMap[lb];
         }
 
         public static void setLanguage(Button btn, String lb)
         {
-            if (cfgMap.ContainsKey(lb)) btn.Text = cfgMap[lb];
+            if (languageMap.ContainsKey(lb)) btn.Text = languageMap[lb];
         }
 
         public static void setLanguage(CheckBox cb, String lb)
         {
-            if (cfgMap.ContainsKey(lb)) cb.Text = cfgMap[lb];
+            if (languageMap.ContainsKey(lb)) cb.Text = languageMap[lb];
         }
 
         public static void setLanguage(GroupBox gb, String lb)
         {
-            if (cfgMap.ContainsKey(lb)) gb.Text = cfgMap[lb];
+            if (languageMap.ContainsKey(lb)) gb.Text = languageMap[lb];
         }
 
         public static void setLanguage(ToolTip tip, PictureBox pb, String lb)
         {
-            if (cfgMap.ContainsKey(lb)) tip.SetToolTip(pb, cfgMap[lb]);
+            if (languageMap.ContainsKey(lb)) tip.SetToolTip(pb, languageMap[lb]);
         }
     }
 }
