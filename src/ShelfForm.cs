@@ -207,6 +207,13 @@ namespace LocalManga
                     bookList.Add(bookinfo);
                 }
             }
+            // Each tile sets its name and counts on this thread, so their changes are handled
+            // here until every tile is done, before the tiles are sorted by them.
+            while (bookList.Exists(b => !b.isCalDone))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             orderBook();
             ProgressForm.instance.setValue(100);
         }

@@ -65,10 +65,14 @@ namespace LocalManga.Tests
         public void SortOrdersTilesByNameTotalAndProgress()
         {
             string big = TestApp.Folder("sort10", 3);
-            string small = TestApp.Folder("sort9", 5);
+            // A deeper folder, so the order of the paths is not the order of the names.
+            string small = TestApp.Folder("deeper/sort9", 5);
+            Config.setValue(Config.SHELF_ORDER, 1);
             ShelfForm shelf = TestApp.Shelf(big, small);
-            shelf.bookList.First(b => b.key == big).setProgress(2);
             System.Func<string[]> order = () => shelf.bookList.OrderBy(b => b.Top).ThenBy(b => b.Left).Select(b => b.label_name.Text).ToArray();
+            // The saved order holds from the start, by the names the tiles found.
+            Assert.Equal(new[] { "sort9", "sort10" }, order());
+            shelf.bookList.First(b => b.key == big).setProgress(2);
 
             Config.setValue(Config.SHELF_ORDER, 1);
             shelf.orderBook();
