@@ -207,6 +207,12 @@ namespace LocalManga
                     bookList.Add(bookinfo);
                 }
             }
+            orderBook();
+            ProgressForm.instance.setValue(100);
+        }
+
+        public void orderBook()
+        {
             // Each tile sets its name and counts on this thread, so their changes are handled
             // here until every tile is done, before the tiles are sorted by them.
             while (bookList.Exists(b => !b.isCalDone))
@@ -214,12 +220,6 @@ namespace LocalManga
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            orderBook();
-            ProgressForm.instance.setValue(100);
-        }
-
-        public void orderBook()
-        {
             // Scroll to the top before placing tiles, because child locations in an auto-scrolling
             // panel are relative to the visible area. Placing them while scrolled would shift
             // every row.

@@ -86,6 +86,13 @@ namespace LocalManga.Tests
             Config.setValue(Config.SHELF_ORDER, 0);
             shelf.orderBook();
             Assert.Equal(new[] { "sort10", "sort9" }, order());
+
+            // A folder dropped on a shelf sorted by name takes its place by the name it finds.
+            Config.setValue(Config.SHELF_ORDER, 1);
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { TestApp.Folder("sortA", 2) });
+            shelf.ShelfForm_DragDrop(shelf, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            TestApp.Pump(() => shelf.bookList.Count == 3 && shelf.bookList.All(b => b.isCalDone));
+            Assert.Equal(new[] { "sort9", "sortA", "sort10" }, order());
             shelf.Dispose();
         }
 
